@@ -1,0 +1,13 @@
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Runtime.CompilerServices;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace RestaurantPlatform.Sdk.Generated
+{
+    /// <summary>
+    /// Phone and Role default to null, so callers may omit them.
+    /// </summary>
+    public record RegisterUserDto(string Id, string Name, string Email, string? Phone = null, string? Role = null);
+}
