@@ -6,3 +6,5 @@ namespace RestaurantPlatform.Sdk.Generated;
 /// non-nullable.
 /// </summary>
 public record InvoiceResponse(Guid Id, Guid OrderId, string? Uuid, string? Folio, string? Serie, decimal Subtotal, decimal Iva, decimal Total, string? XmlUrl, string? PdfUrl, DateTime TimedAt, string Status);
+
+public record CreateInvoiceRequest(Guid OrderId, string Rfc, string LegalName, string TaxRegime, string PostalCode);

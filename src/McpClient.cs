@@ -27,6 +27,13 @@ public record StoreOrderRequest
     string? Notes = null
 );
 
+public record PublicOrderItem
+(
+    System.Guid ProductId,
+    int Quantity,
+    string? Notes = null
+);
+
 public record StoreOrderResponse
 (
     System.Guid OrderId,

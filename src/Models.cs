@@ -15,4 +15,16 @@ namespace RestaurantPlatform.Sdk.Generated
     /// </summary>
     public record UserListResponse(List<UserDto> Data, Pagination Pagination);
     public record Pagination(int Page, int PageSize, int Total, int TotalPages, bool HasNextPage, bool HasPreviousPage);
+    public record CreateUserRequest(string Name, string Email, string Password, string Role, Guid? BranchId = default);
+    public record UpdateUserRequest(string Name, string Email, Guid? BranchId = default);
+    public record UpdateUserRoleRequest(string Role);
+    public record UpdateProfileRequest(string Name, string Email);
+    public record GetAllRestaurantsResponse(List<RestaurantTenantListItem> Data, Pagination Pagination);
+    public record CreateRestaurantTenantRequest(string Name, string Plan, string? Rfc = default);
+    public record ChangePlanRequest(string Plan);
+    /// <summary>
+    /// Role name to permission name to whether it is allowed, for the entries that were set.
+    /// </summary>
+    public record PermissionsListResponse(Dictionary<string, Dictionary<string, bool>> Permissions);
+    public record SetPermissionRequest(bool IsAllowed);
 }

@@ -39,3 +39,33 @@ public record OrderStatusHistoryEntry(
     string Status,
     DateTime ChangedAt,
     string? ChangedBy = null);
+
+public record OrderListResponse(List<OrderResponse> Data, Pagination Pagination);
+
+public record PaidOrderListResponse(List<PaidOrderSummary> Data, Pagination Pagination);
+
+public record CreateOrderRequest(
+    Guid BranchId,
+    string Type,
+    string? TableNumber = null,
+    string? CustomerName = null,
+    string? CustomerPhone = null,
+    string? DeliveryAddress = null);
+
+public record AddOrderItemRequest(
+    Guid ProductId,
+    int Quantity,
+    string? Notes = null);
+
+public record MarkOrderItemReadyResult(
+    Guid OrderId,
+    Guid ItemId,
+    bool IsReady,
+    DateTime? ReadyAt);
+
+public record PayOrderRequest(
+    string PaymentMethod,
+    decimal Amount);
+
+public record CancelOrderRequest(
+    string Reason);

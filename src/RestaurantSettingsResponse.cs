@@ -58,3 +58,11 @@ namespace RestaurantPlatform.Sdk.Generated
         }
     }
 }
+
+namespace RestaurantPlatform.Sdk.Generated
+{
+    /// <summary>
+    /// The editable fields of RestaurantSettingsResponse.
+    /// </summary>
+    public record UpdateSettingsRequest(string Name, string? Phone, string? ContactEmail, string? Rfc, string? LegalName, string? TaxRegime, string? PostalCode, string? AccentColor, bool NotifyLowStock, bool NotifyDailySummary, string? NotificationEmail, string? AcceptedPaymentMethods = default);
+}

@@ -34,3 +34,12 @@ namespace RestaurantPlatform.Sdk.Generated
         }
     }
 }
+
+namespace RestaurantPlatform.Sdk.Generated
+{
+    /// <summary>
+    /// A tenant's data with its branches.
+    /// </summary>
+    public record RestaurantTenantDetailResponse(System.Guid Id, string Name, string? Rfc, string Plan, int BranchCount, System.DateTime CreatedAt, bool IsActive, System.Collections.Generic.List<BranchResponse> Branches)
+        : RestaurantTenantResponse(Id, Name, Rfc, Plan, BranchCount, CreatedAt, IsActive);
+}

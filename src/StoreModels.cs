@@ -12,3 +12,8 @@ public record UpdateStoreConfigurationRequest(string? BannerImageUrl = default, 
 public record UpdateStoreSlugRequest(string NewSlug);
 public record UpdateProductVisibilityRequest(bool IsHidden);
 public record StoreConfigurationPublicResponse(string Slug, string RestaurantName, System.Guid BranchId, string? BannerImageUrl, string? LogoUrl, string AccentColor, string? WelcomeMessage, bool IsActive);
+public record StoreConfigurationSummaryResponse(System.Guid Id, System.Guid BranchId, string Slug, string AccentColor, bool IsActive);
+public record StoreConfigurationDetailResponse(System.Guid Id, System.Guid BranchId, string Slug, string? BannerImageUrl, string? LogoUrl, string AccentColor, string? WelcomeMessage, bool IsActive, System.Collections.Generic.List<System.Guid> HiddenProductIds);
+public record UploadImageResponse(string Url);
+public record SubmitArcoRequest(string FullName, string Email, string RequestType, string Description);
+public record ArcoRequestResponse(System.Guid Id, string Status, System.DateTime CreatedAt);
