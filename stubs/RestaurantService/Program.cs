@@ -93,7 +93,7 @@ app.MapPost("/orders/{orderId}/items", (Guid orderId, AddOrderItemRequest r, Htt
 app.MapDelete("/orders/{orderId}/items/{itemId}", (Guid orderId, Guid itemId, HttpContext c) =>
 {
     var t = s.T(c);
-    if (t.Orders[orderId].Items.RemoveAll(i => i.Id == itemId) == 0) return Results.NotFound();
+    t.Orders[orderId].Items.RemoveAt(IndexOf(t.Orders[orderId].Items, itemId));
     t.Orders[orderId] = Totals(t.Orders[orderId]);
     return Results.NoContent();
 });
@@ -101,8 +101,7 @@ app.MapPatch("/orders/{orderId}/items/{itemId}", (Guid orderId, Guid itemId, Upd
 {
     var t = s.T(c);
     var items = t.Orders[orderId].Items;
-    var i = items.FindIndex(i => i.Id == itemId);
-    if (i < 0) return Results.NotFound();
+    var i = IndexOf(items, itemId);
     items[i] = items[i] with { Quantity = r.Quantity, Subtotal = items[i].UnitPrice * r.Quantity };
     t.Orders[orderId] = Totals(t.Orders[orderId]);
     return Results.NoContent();
@@ -110,10 +109,9 @@ app.MapPatch("/orders/{orderId}/items/{itemId}", (Guid orderId, Guid itemId, Upd
 app.MapPost("/orders/{orderId}/items/{itemId}/mark-ready", (Guid orderId, Guid itemId, HttpContext c) =>
 {
     var items = s.T(c).Orders[orderId].Items;
-    var i = items.FindIndex(i => i.Id == itemId);
-    if (i < 0) return Results.NotFound();
+    var i = IndexOf(items, itemId);
     items[i] = items[i] with { IsReady = true, ReadyAt = DateTime.UtcNow };
-    return Results.Ok(new MarkOrderItemReadyResult(orderId, itemId, true, items[i].ReadyAt));
+    return new MarkOrderItemReadyResult(orderId, itemId, true, items[i].ReadyAt);
 });
 app.MapPost("/orders/{orderId}/send-to-kitchen", (Guid orderId, HttpContext c) => ChangeStatus(c, orderId, "InKitchen"));
 app.MapPost("/orders/{orderId}/pay", (Guid orderId, PayOrderRequest r, HttpContext c) =>
@@ -135,6 +133,8 @@ app.MapPost("/orders/{orderId}/reopen", (Guid orderId, ReopenOrderRequest r, Htt
 app.MapPost("/orders/{orderId}/refund", (Guid orderId, RefundOrderRequest r, HttpContext c) =>
     s.VerificationTokens.Remove(r.VerificationToken)
         ? Results.Ok(new RefundOrderResult(ChangeStatus(c, orderId, "Refunded").Id, r.RefundAmount)) : Results.StatusCode(403));
+static int IndexOf(List<OrderItemResponse> items, Guid itemId)
+    => items.FindIndex(i => i.Id == itemId) is >= 0 and var i ? i : throw new KeyNotFoundException();
 OrderResponse ChangeStatus(HttpContext c, Guid orderId, string status)
     => s.T(c).Orders[orderId] = WithStatus(s.T(c).Orders[orderId], status, s.Me(c)!.User.Name);
 
@@ -442,30 +442,23 @@ app.MapPut("/store-configurations/{id}/products/{productId}/visibility", (Guid i
     hidden.Remove(s.T(c).Products[productId].Id);
     if (r.IsHidden) hidden.Add(productId);
 });
-app.MapPost("/store-configurations/{id}/banner", async (Guid id, HttpContext c) =>
-{
-    var url = await Upload(c);
-    s.T(c).StoreConfigurations[id] = s.T(c).StoreConfigurations[id] with { BannerImageUrl = url };
-    return new UploadImageResponse(url);
-});
-app.MapPost("/store-configurations/{id}/logo", async (Guid id, HttpContext c) =>
-{
-    var url = await Upload(c);
-    s.T(c).StoreConfigurations[id] = s.T(c).StoreConfigurations[id] with { LogoUrl = url };
-    return new UploadImageResponse(url);
-});
+app.MapPost("/store-configurations/{id}/banner", (Guid id, HttpContext c) => Upload(c, id, (x, url) => x with { BannerImageUrl = url }));
+app.MapPost("/store-configurations/{id}/logo", (Guid id, HttpContext c) => Upload(c, id, (x, url) => x with { LogoUrl = url }));
 app.MapGet("/public/images/{key}", (string key) => Results.File(s.Images[key].Bytes, s.Images[key].ContentType));
 (Tenant, StoreConfigurationDetailResponse) StoreBySlug(string slug)
     => s.Tenants.Values.SelectMany(t => t.StoreConfigurations.Values.Select(x => (t, x))).FirstOrDefault(p => p.x.Slug == slug) is ({ } t, { } x)
         ? (t, x) : throw new KeyNotFoundException();
-async Task<string> Upload(HttpContext c)
+// Keeps the uploaded image in memory and points the store configuration at the URL that serves it.
+async Task<UploadImageResponse> Upload(HttpContext c, Guid id, Func<StoreConfigurationDetailResponse, string, StoreConfigurationDetailResponse> set)
 {
     var file = (await c.Request.ReadFormAsync()).Files["file"] ?? throw new KeyNotFoundException();
     using var bytes = new MemoryStream();
     await file.CopyToAsync(bytes);
     var key = NewToken();
     s.Images[key] = (bytes.ToArray(), file.ContentType);
-    return $"{c.Request.Scheme}://{c.Request.Host}/public/images/{key}";
+    var url = $"{c.Request.Scheme}://{c.Request.Host}/public/images/{key}";
+    s.T(c).StoreConfigurations[id] = set(s.T(c).StoreConfigurations[id], url);
+    return new UploadImageResponse(url);
 }
 
 // J19 privacy (ARCO) request: kept, not acted on
