@@ -274,13 +274,18 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
         return "?" + string.Join("&", parts);
     }
 
+    private async Task SendAsync(HttpMethod method, string path, object? body, CancellationToken ct, string? idempotencyKey = null)
+    {
+        using var response = await SendCoreAsync(method, path, body, ct, idempotencyKey);
+    }
+
     private async Task<T> SendAsync<T>(HttpMethod method, string path, object? body, CancellationToken ct)
     {
-        using var response = await SendAsync(method, path, body, ct);
+        using var response = await SendCoreAsync(method, path, body, ct);
         return (await response.Content.ReadFromJsonAsync<T>(Json, ct))!;
     }
 
-    private async Task<HttpResponseMessage> SendAsync(HttpMethod method, string path, object? body, CancellationToken ct, string? idempotencyKey = null)
+    private async Task<HttpResponseMessage> SendCoreAsync(HttpMethod method, string path, object? body, CancellationToken ct, string? idempotencyKey = null)
     {
         using var request = new HttpRequestMessage(method, path)
         {
