@@ -30,7 +30,7 @@ app.MapPost("/auth/login", (LoginRequest r) =>
     s.FindByEmail(r.Email) is { } a && a.Password == r.Password && a.User.IsActive
         ? Results.Ok(Login(a, a.User.BranchId)) : Results.Unauthorized());
 app.MapPost("/auth/refresh", (RefreshTokenRequest r) =>
-    s.RefreshTokens.Remove(r.RefreshToken, out var userId) ? Results.Ok(Login(s.Accounts[userId], null)) : Results.Unauthorized());
+    s.RefreshTokens.Remove(r.RefreshToken, out var userId) && s.Accounts[userId].User.IsActive ? Results.Ok(Login(s.Accounts[userId], null)) : Results.Unauthorized());
 app.MapPost("/auth/change-password", (ChangePasswordRequest r, HttpContext c) =>
 {
     var me = s.Me(c)!;
@@ -45,7 +45,7 @@ app.MapPost("/auth/switch-branch", (SwitchBranchRequest r, HttpContext c) =>
 });
 app.MapPost("/auth/verify-credentials", (VerifyCredentialsRequest r) =>
 {
-    if (s.FindByEmail(r.Email) is not { } a || a.Password != r.Password) return Results.Unauthorized();
+    if (s.FindByEmail(r.Email) is not { } a || a.Password != r.Password || !a.User.IsActive) return Results.Unauthorized();
     var token = NewToken();
     s.VerificationTokens.Add(token);
     return Results.Ok(new VerifyCredentialsResponse(token));
@@ -118,10 +118,10 @@ app.MapPost("/orders/{orderId}/pay", (Guid orderId, PayOrderRequest r, HttpConte
 {
     var key = c.Request.Headers["X-Idempotency-Key"].ToString();
     if (key == "") return Results.BadRequest();
-    if (s.PaymentKeys.Contains(key)) return Results.NoContent();
+    if (s.PaymentKeys.Contains((orderId, key))) return Results.NoContent();
     if (s.T(c).Orders[orderId].Status == "Paid") return Results.Conflict();
     s.T(c).Orders[orderId] = ChangeStatus(c, orderId, "Paid") with { PaymentMethod = r.PaymentMethod };
-    s.PaymentKeys.Add(key);
+    s.PaymentKeys.Add((orderId, key));
     return Results.NoContent();
 });
 app.MapPost("/orders/{orderId}/close", (Guid orderId, HttpContext c) => ChangeStatus(c, orderId, "Closed"));
@@ -171,7 +171,10 @@ app.MapPost("/categories", (CreateCategoryRequest r, HttpContext c) =>
     return s.T(c).Categories[category.Id] = category;
 });
 app.MapPut("/categories/{categoryId}", (Guid categoryId, UpdateCategoryRequest r, HttpContext c) =>
-    s.T(c).Categories[categoryId] = s.T(c).Categories[categoryId] with { Name = r.Name, Description = r.Description, SortOrder = r.SortOrder });
+{
+    foreach (var p in s.T(c).Products.Values.Where(p => p.CategoryId == categoryId).ToList()) s.T(c).Products[p.Id] = p with { CategoryName = r.Name };
+    return s.T(c).Categories[categoryId] = s.T(c).Categories[categoryId] with { Name = r.Name, Description = r.Description, SortOrder = r.SortOrder };
+});
 app.MapDelete("/categories/{categoryId}", (Guid categoryId, HttpContext c) => Removed(s.T(c).Categories.Remove(categoryId)));
 
 // J6 branches
@@ -257,14 +260,16 @@ app.MapPost("/users", (CreateUserRequest r, HttpContext c) =>
 app.MapPut("/users/me", (UpdateProfileRequest r, HttpContext c) =>
 {
     var me = s.Me(c)!;
+    if (s.FindByEmail(r.Email) is { } other && other != me) return Results.Conflict();
     me.User = me.User with { Name = r.Name, Email = r.Email };
-    return s.Dto(me);
+    return Results.Ok(s.Dto(me));
 });
 app.MapPut("/users/{userId}", (Guid userId, UpdateUserRequest r, HttpContext c) =>
 {
     var a = s.Member(c, userId);
+    if (s.FindByEmail(r.Email) is { } other && other != a) return Results.Conflict();
     a.User = a.User with { Name = r.Name, Email = r.Email, BranchId = r.BranchId };
-    return s.Dto(a);
+    return Results.Ok(s.Dto(a));
 });
 app.MapPatch("/users/{userId}/status", (Guid userId, ActiveFlag r, HttpContext c) =>
 {

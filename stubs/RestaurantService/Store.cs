@@ -44,7 +44,7 @@ public class Store
     public Dictionary<string, (Guid UserId, Guid? BranchId)> Sessions { get; } = new();
     public Dictionary<string, Guid> RefreshTokens { get; } = new();
     public HashSet<string> VerificationTokens { get; } = new();
-    public HashSet<string> PaymentKeys { get; } = new();
+    public HashSet<(Guid OrderId, string Key)> PaymentKeys { get; } = new();
     public Dictionary<string, (byte[] Bytes, string ContentType)> Images { get; } = new();
     public Dictionary<Guid, SubmitArcoRequest> ArcoRequests { get; } = new();
 
@@ -63,7 +63,7 @@ public class Store
     {
         var header = c.Request.Headers.Authorization.ToString();
         return header.StartsWith("Bearer ") && Sessions.TryGetValue(header["Bearer ".Length..], out var session)
-            ? Accounts.GetValueOrDefault(session.UserId) : null;
+            && Accounts.GetValueOrDefault(session.UserId) is { User.IsActive: true } account ? account : null;
     }
 
     /// <summary>The signed-in user's restaurant; a user without one finds nothing.</summary>

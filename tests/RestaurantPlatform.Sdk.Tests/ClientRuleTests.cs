@@ -66,6 +66,9 @@ public class ClientRuleTests(StandIn service) : IClassFixture<StandIn>
         await c.PayOrderAsync(order.Id, new PayOrderRequest("cash", 0), "same-key");
         await c.PayOrderAsync(order.Id, new PayOrderRequest("cash", 0), "same-key");
         Assert.Single((await c.GetOrderAsync(order.Id)).StatusHistory!, h => h.Status == "Paid");
+        var next = await c.CreateOrderAsync(new CreateOrderRequest(r.BranchId, "Mesa"));
+        await c.PayOrderAsync(next.Id, new PayOrderRequest("cash", 0), "same-key");
+        Assert.Equal("Paid", (await c.GetOrderAsync(next.Id)).Status);
 
         var again = await Assert.ThrowsAsync<HttpRequestException>(() => c.PayOrderAsync(order.Id, new PayOrderRequest("cash", 0), "other-key"));
         Assert.Equal(HttpStatusCode.Conflict, again.StatusCode);

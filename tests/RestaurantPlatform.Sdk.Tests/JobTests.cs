@@ -97,9 +97,12 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
         var drinks = await c.CreateCategoryAsync(new CreateCategoryRequest("Bebidas", SortOrder: 2));
         var tacos = await c.CreateCategoryAsync(new CreateCategoryRequest("Tacos", "al pastor", 1));
         Assert.Equal(["Tacos", "Bebidas"], (await c.GetCategoriesAsync()).Select(x => x.Name));
+        var water = await c.CreateProductAsync(new CreateProductRequest("Agua", 15m, drinks.Id));
 
         var first = await c.UpdateCategoryAsync(drinks.Id, new UpdateCategoryRequest("Aguas", SortOrder: 0));
         Assert.Equal(new CategoryResponse(drinks.Id, "Aguas", null, 0), first);
+        Assert.Equal("Aguas", Assert.Single(await c.GetProductsAsync(category: "Aguas")).CategoryName);
+        Assert.Equal("Aguas", (await c.GetProductAsync(water.Id)).CategoryName);
         await c.DeleteCategoryAsync(tacos.Id);
         Assert.Equal([first], await c.GetCategoriesAsync());
     }
@@ -179,12 +182,21 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
         var waiter = await c.CreateUserAsync(new CreateUserRequest("Pedro", $"pedro@{slug}.test", "pw", "mesero", r.BranchId));
         Assert.Equal(("Pedro", "Centro"), (waiter.Name, waiter.BranchName));
         Assert.Equal(waiter.Id, Assert.Single((await c.GetUsersAsync(role: "mesero")).Data).Id);
+        var asWaiter = service.NewClient();
+        var waiterLogin = await asWaiter.LoginAsync(new LoginRequest($"pedro@{slug}.test", "pw"));
 
         await c.UpdateUserAsync(waiter.Id, new UpdateUserRequest("Pedro P", $"pp@{slug}.test", r.BranchId));
+        var taken = await Assert.ThrowsAsync<HttpRequestException>(() => c.UpdateUserAsync(waiter.Id, new UpdateUserRequest("Pedro P", $"owner@{slug}.test")));
+        Assert.Equal(HttpStatusCode.Conflict, taken.StatusCode);
+        taken = await Assert.ThrowsAsync<HttpRequestException>(() => c.UpdateMyProfileAsync(new UpdateProfileRequest("Ana", $"pp@{slug}.test")));
+        Assert.Equal(HttpStatusCode.Conflict, taken.StatusCode);
         await c.UpdateUserRoleAsync(waiter.Id, new UpdateUserRoleRequest("cajero"));
         await c.SetUserActiveAsync(waiter.Id, false);
         var inactive = Assert.Single((await c.GetUsersAsync(r.BranchId, isActive: false)).Data);
         Assert.Equal(("Pedro P", "cajero"), (inactive.Name, inactive.Role));
+        foreach (var call in new Func<Task>[] { () => asWaiter.GetBranchesAsync(), () => asWaiter.RefreshTokenAsync(new RefreshTokenRequest(waiterLogin.RefreshToken)),
+            () => c.VerifyCredentialsAsync(new VerifyCredentialsRequest($"pp@{slug}.test", "pw")) })
+            Assert.Equal(HttpStatusCode.Unauthorized, (await Assert.ThrowsAsync<HttpRequestException>(call)).StatusCode);
 
         Assert.Equal("Ana Maria", (await c.UpdateMyProfileAsync(new UpdateProfileRequest("Ana Maria", $"owner@{slug}.test"))).Name);
         await c.DeleteUserAsync(waiter.Id);
