@@ -30,7 +30,7 @@ app.MapPost("/auth/login", (LoginRequest r) =>
     s.FindByEmail(r.Email) is { } a && a.Password == r.Password && a.User.IsActive
         ? Results.Ok(Login(a, a.User.BranchId)) : Results.Unauthorized());
 app.MapPost("/auth/refresh", (RefreshTokenRequest r) =>
-    s.RefreshTokens.Remove(r.RefreshToken, out var userId) && s.Accounts[userId].User.IsActive ? Results.Ok(Login(s.Accounts[userId], null)) : Results.Unauthorized());
+    s.RefreshTokens.Remove(r.RefreshToken, out var userId) && s.Accounts[userId] is { User.IsActive: true } a ? Results.Ok(Login(a, null)) : Results.Unauthorized());
 app.MapPost("/auth/change-password", (ChangePasswordRequest r, HttpContext c) =>
 {
     var me = s.Me(c)!;
@@ -172,8 +172,9 @@ app.MapPost("/categories", (CreateCategoryRequest r, HttpContext c) =>
 });
 app.MapPut("/categories/{categoryId}", (Guid categoryId, UpdateCategoryRequest r, HttpContext c) =>
 {
-    foreach (var p in s.T(c).Products.Values.Where(p => p.CategoryId == categoryId).ToList()) s.T(c).Products[p.Id] = p with { CategoryName = r.Name };
-    return s.T(c).Categories[categoryId] = s.T(c).Categories[categoryId] with { Name = r.Name, Description = r.Description, SortOrder = r.SortOrder };
+    var t = s.T(c);
+    foreach (var p in t.Products.Values.Where(p => p.CategoryId == categoryId).ToList()) t.Products[p.Id] = p with { CategoryName = r.Name };
+    return t.Categories[categoryId] = t.Categories[categoryId] with { Name = r.Name, Description = r.Description, SortOrder = r.SortOrder };
 });
 app.MapDelete("/categories/{categoryId}", (Guid categoryId, HttpContext c) => Removed(s.T(c).Categories.Remove(categoryId)));
 
