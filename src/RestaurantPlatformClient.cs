@@ -17,7 +17,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
 
     public RestaurantPlatformClient(HttpClient http) => _http = http;
 
-    // J1 sign-in and session
+    // Sign-in and session
     public async Task<LoginResponse> LoginAsync(LoginRequest request, CancellationToken ct = default)
         => Signed(await SendAsync<LoginResponse>(HttpMethod.Post, "auth/login", request, ct), r => r.AccessToken);
     public async Task<LoginResponse> RefreshTokenAsync(RefreshTokenRequest request, CancellationToken ct = default)
@@ -31,7 +31,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public async Task<RegisterResponse> RegisterAsync(RegisterRequest request, CancellationToken ct = default)
         => Signed(await SendAsync<RegisterResponse>(HttpMethod.Post, "auth/register", request, ct), r => r.AccessToken);
 
-    // J2 orders, J3 order corrections and paid orders
+    // Orders, order corrections and paid orders
     public Task<OrderListResponse> GetOrdersAsync(Guid branchId, int page = 1, int pageSize = 20, string? status = default, CancellationToken ct = default)
         => SendAsync<OrderListResponse>(HttpMethod.Get, "orders" + Query(("branchId", branchId), ("page", page), ("pageSize", pageSize), ("status", status)), null, ct);
     public Task<PaidOrderListResponse> GetPaidOrdersAsync(DateTimeOffset? from = default, DateTimeOffset? to = default, int page = 1, int pageSize = 20, CancellationToken ct = default)
@@ -61,7 +61,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task<RefundOrderResult> RefundOrderAsync(Guid orderId, RefundOrderRequest request, CancellationToken ct = default)
         => SendAsync<RefundOrderResult>(HttpMethod.Post, $"orders/{orderId}/refund", request, ct);
 
-    // J4 products
+    // Products
     public async Task<ICollection<ProductResponse>> GetProductsAsync(Guid? branchId = default, string? category = default, bool? isAvailable = default, CancellationToken ct = default)
         => await SendAsync<List<ProductResponse>>(HttpMethod.Get, "products" + Query(("branchId", branchId), ("category", category), ("isAvailable", isAvailable)), null, ct);
     public Task<ProductResponse> CreateProductAsync(CreateProductRequest request, CancellationToken ct = default)
@@ -75,7 +75,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task DeleteProductAsync(Guid productId, CancellationToken ct = default)
         => SendAsync(HttpMethod.Delete, $"products/{productId}", null, ct);
 
-    // J5 categories
+    // Categories
     public async Task<ICollection<CategoryResponse>> GetCategoriesAsync(CancellationToken ct = default)
         => await SendAsync<List<CategoryResponse>>(HttpMethod.Get, "categories", null, ct);
     public Task<CategoryResponse> CreateCategoryAsync(CreateCategoryRequest request, CancellationToken ct = default)
@@ -85,7 +85,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task DeleteCategoryAsync(Guid categoryId, CancellationToken ct = default)
         => SendAsync(HttpMethod.Delete, $"categories/{categoryId}", null, ct);
 
-    // J6 branches
+    // Branches
     public async Task<ICollection<BranchResponse>> GetBranchesAsync(CancellationToken ct = default)
         => await SendAsync<List<BranchResponse>>(HttpMethod.Get, "branches", null, ct);
     public Task<BranchResponse> GetBranchAsync(Guid branchId, CancellationToken ct = default)
@@ -107,7 +107,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task<BranchResponse> CreateBranchAsync(Guid restaurantId, CreateBranchRequest request, CancellationToken ct = default)
         => CreateBranchAsync(request, ct);
 
-    // J7 inventory
+    // Inventory
     public async Task<ICollection<InventoryItemResponse>> GetInventoryAsync(Guid branchId, bool? lowStockOnly = default, CancellationToken ct = default)
         => await SendAsync<List<InventoryItemResponse>>(HttpMethod.Get, "inventory" + Query(("branchId", branchId), ("lowStockOnly", lowStockOnly)), null, ct);
     public Task<InventoryItemResponse> CreateInventoryItemAsync(CreateInventoryItemRequest request, CancellationToken ct = default)
@@ -121,7 +121,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task DeleteInventoryItemAsync(Guid itemId, CancellationToken ct = default)
         => SendAsync(HttpMethod.Delete, $"inventory/{itemId}", null, ct);
 
-    // J8 tables
+    // Tables
     public async Task<ICollection<TableResponse>> GetTablesAsync(Guid branchId, string? status = default, CancellationToken ct = default)
         => await SendAsync<List<TableResponse>>(HttpMethod.Get, "tables" + Query(("branchId", branchId), ("status", status)), null, ct);
     public Task<TableResponse> CreateTableAsync(CreateTableRequest request, CancellationToken ct = default)
@@ -133,7 +133,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task DeleteTableAsync(Guid tableId, CancellationToken ct = default)
         => SendAsync(HttpMethod.Delete, $"tables/{tableId}", null, ct);
 
-    // J9 cash register
+    // Cash register
     public Task<CashRegisterResponse> OpenCashRegisterAsync(CashRegisterOpenRequest request, CancellationToken ct = default)
         => SendAsync<CashRegisterResponse>(HttpMethod.Post, "cash-registers", request, ct);
     public Task<CashRegisterResponse> GetCashRegisterStatusAsync(Guid branchId, CancellationToken ct = default)
@@ -143,7 +143,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public async Task<ICollection<CashRegisterClosingResponse>> GetCashRegisterClosingsAsync(Guid branchId, DateTime? from = default, DateTime? to = default, CancellationToken ct = default)
         => await SendAsync<List<CashRegisterClosingResponse>>(HttpMethod.Get, "cash-registers/closings" + Query(("branchId", branchId), ("from", from), ("to", to)), null, ct);
 
-    // J10 team
+    // Team
     public Task<UserListResponse> GetUsersAsync(Guid? branchId = default, string? role = default, bool? isActive = default, CancellationToken ct = default)
         => SendAsync<UserListResponse>(HttpMethod.Get, "users" + Query(("branchId", branchId), ("role", role), ("isActive", isActive)), null, ct);
     public Task<UserDto> CreateUserAsync(CreateUserRequest request, CancellationToken ct = default)
@@ -159,25 +159,25 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task<UserDto> UpdateMyProfileAsync(UpdateProfileRequest request, CancellationToken ct = default)
         => SendAsync<UserDto>(HttpMethod.Put, "users/me", request, ct);
 
-    // J11 invoices
+    // Invoices
     public Task<InvoiceResponse> CreateInvoiceAsync(CreateInvoiceRequest request, CancellationToken ct = default)
         => SendAsync<InvoiceResponse>(HttpMethod.Post, "invoices", request, ct);
     public Task<InvoiceResponse> GetInvoiceByOrderAsync(Guid orderId, CancellationToken ct = default)
         => SendAsync<InvoiceResponse>(HttpMethod.Get, $"invoices/order/{orderId}", null, ct);
 
-    // J12 sales reports
+    // Sales reports
     public Task<SalesReportResponse> GetSalesReportAsync(Guid branchId, DateTime from, DateTime to, CancellationToken ct = default)
         => SendAsync<SalesReportResponse>(HttpMethod.Get, "reports/sales" + Query(("branchId", branchId), ("from", from), ("to", to)), null, ct);
     public Task<SalesReportResponse> GetDailySalesReportAsync(Guid branchId, DateTime? date = default, CancellationToken ct = default)
         => SendAsync<SalesReportResponse>(HttpMethod.Get, "reports/sales/daily" + Query(("branchId", branchId), ("date", date)), null, ct);
 
-    // J13 settings
+    // Settings
     public Task<RestaurantSettingsResponse> GetSettingsAsync(Guid restaurantId, CancellationToken ct = default)
         => SendAsync<RestaurantSettingsResponse>(HttpMethod.Get, $"restaurants/{restaurantId}/settings", null, ct);
     public Task<RestaurantSettingsResponse> UpdateSettingsAsync(Guid restaurantId, UpdateSettingsRequest request, CancellationToken ct = default)
         => SendAsync<RestaurantSettingsResponse>(HttpMethod.Put, $"restaurants/{restaurantId}/settings", request, ct);
 
-    // J14 platform admin
+    // Platform admin
     public Task<PlatformMetricsResponse> GetPlatformMetricsAsync(CancellationToken ct = default)
         => SendAsync<PlatformMetricsResponse>(HttpMethod.Get, "admin/metrics", null, ct);
     public Task<GetAllRestaurantsResponse> GetAllRestaurantsAsync(bool? isActive = default, string? search = default, int page = 1, int pageSize = 20, CancellationToken ct = default)
@@ -191,7 +191,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task ChangeRestaurantPlanAsync(Guid restaurantId, ChangePlanRequest request, CancellationToken ct = default)
         => SendAsync(HttpMethod.Put, $"admin/restaurants/{restaurantId}/plan", request, ct);
 
-    // J15 public ordering
+    // Public ordering
     public async Task<ICollection<MenuCategoryResponse>> GetPublicMenuAsync(string restaurantSlug, CancellationToken ct = default)
     {
         var menu = await SendAsync<PublicMenuApiResponse>(HttpMethod.Get, $"public/restaurants/{Uri.EscapeDataString(restaurantSlug)}/menu", null, ct);
@@ -205,13 +205,13 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public async Task<IReadOnlyList<PublicOrderSummaryDto>> GetCustomerOrderHistoryAsync(string restaurantSlug, string customerPhone, CancellationToken ct = default)
         => await SendAsync<List<PublicOrderSummaryDto>>(HttpMethod.Get, $"public/restaurants/{Uri.EscapeDataString(restaurantSlug)}/orders" + Query(("customerPhone", customerPhone)), null, ct);
 
-    // J16 onboarding
+    // Onboarding
     public async Task<RegisterRestaurantResponse> RegisterRestaurantAsync(RegisterRestaurantRequest request, CancellationToken ct = default)
         => Signed(await SendAsync<RegisterRestaurantResponse>(HttpMethod.Post, "public/onboarding/register", request, ct), r => r.AccessToken);
     public Task<SlugAvailabilityResponse> CheckSlugAvailabilityAsync(string slug, CancellationToken ct = default)
         => SendAsync<SlugAvailabilityResponse>(HttpMethod.Get, $"public/slugs/{Uri.EscapeDataString(slug)}/available", null, ct);
 
-    // J17 permissions
+    // Permissions
     public Task<PermissionsListResponse> GetPermissionsAsync(CancellationToken ct = default)
         => SendAsync<PermissionsListResponse>(HttpMethod.Get, "permissions", null, ct);
     public Task SetPermissionAsync(string role, string permission, SetPermissionRequest request, CancellationToken ct = default)
@@ -219,7 +219,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task ResetPermissionAsync(string role, string permission, CancellationToken ct = default)
         => SendAsync(HttpMethod.Delete, $"permissions/{Uri.EscapeDataString(role)}/{Uri.EscapeDataString(permission)}", null, ct);
 
-    // J18 online store
+    // Online store
     public Task<StoreConfigurationPublicResponse> GetPublicStoreConfigAsync(string slug, CancellationToken ct = default)
         => SendAsync<StoreConfigurationPublicResponse>(HttpMethod.Get, $"public/store/{Uri.EscapeDataString(slug)}/config", null, ct);
     public async Task<ICollection<MenuCategoryResponse>> GetPublicStoreMenuAsync(string slug, CancellationToken ct = default)
@@ -241,7 +241,7 @@ public class RestaurantPlatformClient : IRestaurantPlatformClient
     public Task<UploadImageResponse> UploadStoreLogoAsync(Guid id, Stream imageStream, string fileName, string contentType, CancellationToken ct = default)
         => SendAsync<UploadImageResponse>(HttpMethod.Post, $"store-configurations/{id}/logo", Image(imageStream, fileName, contentType), ct);
 
-    // J19 privacy (ARCO) request
+    // Privacy (ARCO) request
     public Task<ArcoRequestResponse> SubmitArcoRequestAsync(SubmitArcoRequest request, CancellationToken ct = default)
         => SendAsync<ArcoRequestResponse>(HttpMethod.Post, "public/arco-requests", request, ct);
 

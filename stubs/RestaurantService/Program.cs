@@ -25,7 +25,7 @@ app.Use(async (c, next) =>
     finally { gate.Release(); }
 });
 
-// J1 sign-in and session
+// Sign-in and session
 app.MapPost("/auth/login", (LoginRequest r) =>
     s.FindByEmail(r.Email) is { } a && a.Password == r.Password && a.User.IsActive
         ? Results.Ok(Login(a, a.User.BranchId)) : Results.Unauthorized());
@@ -63,7 +63,7 @@ LoginResponse Login(Account a, Guid? branchId)
     return new LoginResponse(access, refresh, s.Dto(a));
 }
 
-// J2 orders, J3 order corrections and paid orders
+// Orders, order corrections and paid orders
 app.MapGet("/orders", (Guid branchId, int page, int pageSize, string? status, HttpContext c) =>
 {
     var (data, pagination) = Page(s.T(c).Orders.Values.Where(o => o.BranchId == branchId && (status is null || o.Status == status)).OrderBy(o => o.CreatedAt), page, pageSize);
@@ -138,7 +138,7 @@ static int IndexOf(List<OrderItemResponse> items, Guid itemId)
 OrderResponse ChangeStatus(HttpContext c, Guid orderId, string status)
     => s.T(c).Orders[orderId] = WithStatus(s.T(c).Orders[orderId], status, s.Me(c)!.User.Name);
 
-// J4 products
+// Products
 app.MapGet("/products", (Guid? branchId, string? category, bool? isAvailable, HttpContext c) =>
     s.T(c).Products.Values.Where(p => (branchId is null || p.BranchId is null || p.BranchId == branchId)
         && (category is null || string.Equals(p.CategoryName, category, StringComparison.OrdinalIgnoreCase))
@@ -163,7 +163,7 @@ app.MapPatch("/products/{productId}/availability", (Guid productId, AvailableFla
     s.T(c).Products[productId] = s.T(c).Products[productId] with { IsAvailable = r.IsAvailable });
 app.MapDelete("/products/{productId}", (Guid productId, HttpContext c) => Removed(s.T(c).Products.Remove(productId)));
 
-// J5 categories
+// Categories
 app.MapGet("/categories", (HttpContext c) => s.T(c).Categories.Values.OrderBy(x => x.SortOrder).ThenBy(x => x.Name));
 app.MapPost("/categories", (CreateCategoryRequest r, HttpContext c) =>
 {
@@ -178,7 +178,7 @@ app.MapPut("/categories/{categoryId}", (Guid categoryId, UpdateCategoryRequest r
 });
 app.MapDelete("/categories/{categoryId}", (Guid categoryId, HttpContext c) => Removed(s.T(c).Categories.Remove(categoryId)));
 
-// J6 branches
+// Branches
 app.MapGet("/branches", (HttpContext c) => s.T(c).Branches.Values);
 app.MapGet("/branches/{branchId}", (Guid branchId, HttpContext c) => s.T(c).Branches[branchId]);
 app.MapPost("/branches", (CreateBranchRequest r, HttpContext c) => AddBranch(s.T(c), r.Name, r.Address, r.Phone));
@@ -193,7 +193,7 @@ BranchResponse AddBranch(Tenant t, string name, string? address, string? phone)
     return t.Branches[b.Id] = b;
 }
 
-// J7 inventory
+// Inventory
 app.MapGet("/inventory", (Guid branchId, bool? lowStockOnly, HttpContext c) =>
     s.T(c).Inventory.Values.Where(i => i.BranchId == branchId && (lowStockOnly != true || i.CurrentStock <= i.MinimumStock)));
 app.MapPost("/inventory", (CreateInventoryItemRequest r, HttpContext c) =>
@@ -209,7 +209,7 @@ app.MapPost("/inventory/{itemId}/consume", (Guid itemId, ConsumeStockRequest r, 
     s.T(c).Inventory[itemId] = s.T(c).Inventory[itemId] with { CurrentStock = s.T(c).Inventory[itemId].CurrentStock - r.Quantity });
 app.MapDelete("/inventory/{itemId}", (Guid itemId, HttpContext c) => Removed(s.T(c).Inventory.Remove(itemId)));
 
-// J8 tables
+// Tables
 app.MapGet("/tables", (Guid branchId, string? status, HttpContext c) =>
     s.T(c).Tables.Values.Where(t => t.BranchId == branchId && (status is null || t.Status == status)));
 app.MapPost("/tables", (CreateTableRequest r, HttpContext c) =>
@@ -223,7 +223,7 @@ app.MapPatch("/tables/{tableId}/status", (Guid tableId, UpdateTableStatusRequest
     s.T(c).Tables[tableId] = s.T(c).Tables[tableId] with { Status = r.Status });
 app.MapDelete("/tables/{tableId}", (Guid tableId, HttpContext c) => Removed(s.T(c).Tables.Remove(tableId)));
 
-// J9 cash register
+// Cash register
 app.MapPost("/cash-registers", (CashRegisterOpenRequest r, HttpContext c) =>
 {
     var t = s.T(c);
@@ -248,7 +248,7 @@ app.MapPost("/cash-registers/{registerId}/close", (string registerId, CloseCashR
 app.MapGet("/cash-registers/closings", (Guid branchId, DateTime? from, DateTime? to, HttpContext c) =>
     s.T(c).Closings.Where(x => x.BranchId == branchId && x.ClosedAt >= (from ?? DateTime.MinValue) && x.ClosedAt <= (to ?? DateTime.MaxValue)));
 
-// J10 team
+// Team
 app.MapGet("/users", (Guid? branchId, string? role, bool? isActive, HttpContext c) =>
 {
     var users = s.Members(s.T(c)).Select(s.Dto)
@@ -284,7 +284,7 @@ app.MapPatch("/users/{userId}/role", (Guid userId, UpdateUserRoleRequest r, Http
 });
 app.MapDelete("/users/{userId}", (Guid userId, HttpContext c) => Removed(s.Accounts.Remove(s.Member(c, userId).User.Id)));
 
-// J11 invoices: stored as asked for, not stamped
+// Invoices: stored as asked for, not stamped
 app.MapPost("/invoices", (CreateInvoiceRequest r, HttpContext c) =>
 {
     var t = s.T(c);
@@ -294,7 +294,7 @@ app.MapPost("/invoices", (CreateInvoiceRequest r, HttpContext c) =>
 });
 app.MapGet("/invoices/order/{orderId}", (Guid orderId, HttpContext c) => s.T(c).InvoicesByOrder[orderId]);
 
-// J12 sales reports
+// Sales reports
 app.MapGet("/reports/sales", (Guid branchId, DateTime from, DateTime to, HttpContext c) => Sales(s.T(c), branchId, Utc(from), Utc(to)));
 app.MapGet("/reports/sales/daily", (Guid branchId, DateTime? date, HttpContext c) =>
 {
@@ -303,7 +303,7 @@ app.MapGet("/reports/sales/daily", (Guid branchId, DateTime? date, HttpContext c
 });
 static DateTime Utc(DateTime d) => d.Kind == DateTimeKind.Local ? d.ToUniversalTime() : d;
 
-// J13 settings
+// Settings
 app.MapGet("/restaurants/{restaurantId}/settings", (Guid restaurantId) => s.Tenants[restaurantId].Settings);
 app.MapPut("/restaurants/{restaurantId}/settings", (Guid restaurantId, UpdateSettingsRequest r) =>
     s.Tenants[restaurantId].Settings = s.Tenants[restaurantId].Settings with
@@ -313,7 +313,7 @@ app.MapPut("/restaurants/{restaurantId}/settings", (Guid restaurantId, UpdateSet
         NotificationEmail = r.NotificationEmail, AcceptedPaymentMethods = r.AcceptedPaymentMethods,
     });
 
-// J14 platform admin
+// Platform admin
 app.MapGet("/admin/metrics", () =>
 {
     var orders = s.Tenants.Values.SelectMany(t => t.Orders.Values).ToList();
@@ -347,7 +347,7 @@ Tenant NewTenant(string name, string type, string? phone, string? email)
     return s.Tenants[t.Id] = t;
 }
 
-// J15 public ordering
+// Public ordering
 app.MapGet("/public/restaurants/{slug}/menu", (string slug) =>
 {
     var t = BySlug(slug);
@@ -377,7 +377,7 @@ app.MapGet("/public/restaurants/{slug}/orders", (string slug, string customerPho
         .Select(o => new PublicOrderSummaryDto(o.Id, o.OrderNumber!, o.Status, o.Total, new DateTimeOffset(o.CreatedAt), o.Items.Select(i => i.ProductName).ToList())));
 Tenant BySlug(string slug) => s.Tenants.Values.FirstOrDefault(t => t.Slug == slug) ?? throw new KeyNotFoundException();
 
-// J16 onboarding
+// Onboarding
 app.MapPost("/public/onboarding/register", (RegisterRestaurantRequest r) =>
 {
     if (s.SlugInUse(r.Slug) || s.FindByEmail(r.Email) is not null) return Results.Conflict();
@@ -395,7 +395,7 @@ app.MapGet("/public/slugs/{slug}/available", (string slug) =>
     return new SlugAvailabilityResponse(suggestion == slug, suggestion);
 });
 
-// J17 permissions
+// Permissions
 app.MapGet("/permissions", (HttpContext c) => new PermissionsListResponse(s.T(c).Permissions));
 app.MapPut("/permissions/{role}/{permission}", (string role, string permission, SetPermissionRequest r, HttpContext c) =>
 {
@@ -406,7 +406,7 @@ app.MapPut("/permissions/{role}/{permission}", (string role, string permission, 
 app.MapDelete("/permissions/{role}/{permission}", (string role, string permission, HttpContext c) =>
     Removed(s.T(c).Permissions.GetValueOrDefault(role)?.Remove(permission) == true));
 
-// J18 online store
+// Online store
 app.MapGet("/public/store/{slug}/config", (string slug) =>
 {
     var (t, x) = StoreBySlug(slug);
@@ -467,7 +467,7 @@ async Task<UploadImageResponse> Upload(HttpContext c, Guid id, Func<StoreConfigu
     return new UploadImageResponse(url);
 }
 
-// J19 privacy (ARCO) request: kept, not acted on
+// Privacy (ARCO) request: kept, not acted on
 app.MapPost("/public/arco-requests", (SubmitArcoRequest r) =>
 {
     var request = new ArcoRequestResponse(Guid.NewGuid(), "Received", DateTime.UtcNow);

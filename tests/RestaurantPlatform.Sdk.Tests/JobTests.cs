@@ -3,11 +3,11 @@ using RestaurantPlatform.Sdk.Generated;
 
 namespace RestaurantPlatform.Sdk.Tests;
 
-/// <summary>One test a job of ../shared/JOBS.md, through the real client over the stand-in.</summary>
+/// <summary>One test for each group of the client's members, through the real client over the stand-in.</summary>
 public class JobTests(StandIn service) : IClassFixture<StandIn>
 {
     [Fact]
-    public async Task J01_SignInAndSession()
+    public async Task SignInAndSession()
     {
         var (owner, restaurant, slug, email) = await service.OnboardAsync();
         var north = await owner.CreateBranchAsync(new CreateBranchRequest("Norte"));
@@ -27,7 +27,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J02_Orders()
+    public async Task Orders()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var taco = await StandIn.ProductAsync(c, "Taco", 20m);
@@ -54,7 +54,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J03_OrderCorrectionsAndPaidOrders()
+    public async Task OrderCorrectionsAndPaidOrders()
     {
         var (c, r, _, email) = await service.OnboardAsync();
         var order = await StandIn.PaidOrderAsync(c, r.BranchId, await StandIn.ProductAsync(c, "Torta", 50m), 1);
@@ -72,7 +72,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J04_Products()
+    public async Task Products()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var water = await StandIn.ProductAsync(c, "Agua", 15m, "Bebidas");
@@ -91,7 +91,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J05_Categories()
+    public async Task Categories()
     {
         var (c, _, _, _) = await service.OnboardAsync();
         var drinks = await c.CreateCategoryAsync(new CreateCategoryRequest("Bebidas", SortOrder: 2));
@@ -108,7 +108,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J06_Branches()
+    public async Task Branches()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var north = await c.CreateBranchAsync(new CreateBranchRequest("Norte", "Av. 2", "556"));
@@ -130,7 +130,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J07_Inventory()
+    public async Task Inventory()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var tortillas = await c.CreateInventoryItemAsync(new CreateInventoryItemRequest("Tortillas", "kg", r.BranchId, 10, 5, 20m));
@@ -148,7 +148,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J08_Tables()
+    public async Task Tables()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var one = await c.CreateTableAsync(new CreateTableRequest(r.BranchId, "1", 4));
@@ -161,7 +161,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J09_CashRegister()
+    public async Task CashRegister()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var opened = await c.OpenCashRegisterAsync(new CashRegisterOpenRequest(r.BranchId, 100m));
@@ -176,7 +176,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J10_Team()
+    public async Task Team()
     {
         var (c, r, slug, _) = await service.OnboardAsync();
         var waiter = await c.CreateUserAsync(new CreateUserRequest("Pedro", $"pedro@{slug}.test", "pw", "mesero", r.BranchId));
@@ -204,7 +204,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J11_Invoices()
+    public async Task Invoices()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var order = await StandIn.PaidOrderAsync(c, r.BranchId, await StandIn.ProductAsync(c, "Taco", 25m), 4);
@@ -214,7 +214,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J12_SalesReports()
+    public async Task SalesReports()
     {
         var (c, r, _, _) = await service.OnboardAsync();
         var taco = await StandIn.ProductAsync(c, "Taco", 25m);
@@ -230,7 +230,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J13_Settings()
+    public async Task Settings()
     {
         var (c, r, slug, _) = await service.OnboardAsync();
         var settings = await c.GetSettingsAsync(r.RestaurantId);
@@ -242,7 +242,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J14_PlatformAdmin()
+    public async Task PlatformAdmin()
     {
         using var own = new StandIn();
         var (c, _, _, _) = await own.OnboardAsync();
@@ -259,7 +259,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J15_PublicOrdering()
+    public async Task PublicOrdering()
     {
         var (c, r, slug, _) = await service.OnboardAsync();
         var taco = await StandIn.ProductAsync(c, "Taco", 25m);
@@ -278,7 +278,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J16_Onboarding()
+    public async Task Onboarding()
     {
         var slug = "onb" + Guid.NewGuid().ToString("N")[..8];
         var client = service.NewClient();
@@ -289,7 +289,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J17_Permissions()
+    public async Task Permissions()
     {
         var (c, _, _, _) = await service.OnboardAsync();
         await c.SetPermissionAsync("cajero", "CancelOrder", new SetPermissionRequest(true));
@@ -302,7 +302,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J18_OnlineStore()
+    public async Task OnlineStore()
     {
         var (c, r, slug, _) = await service.OnboardAsync();
         var taco = await StandIn.ProductAsync(c, "Taco", 25m);
@@ -325,7 +325,7 @@ public class JobTests(StandIn service) : IClassFixture<StandIn>
     }
 
     [Fact]
-    public async Task J19_PrivacyRequest()
+    public async Task PrivacyRequest()
     {
         var reply = await service.NewClient().SubmitArcoRequestAsync(new SubmitArcoRequest("Eva", "eva@x.test", "Cancelacion", "Borrar mis datos"));
         Assert.Equal("Received", reply.Status);
