@@ -40,7 +40,7 @@ app.MapPost("/auth/change-password", (ChangePasswordRequest r, HttpContext c) =>
 });
 app.MapPost("/auth/switch-branch", (SwitchBranchRequest r, HttpContext c) =>
 {
-    var branch = s.T(c).Branches[r.BranchId];
+    var branch = s.MyTenant(c).Branches[r.BranchId];
     return Results.Ok(new SwitchBranchResponse(s.Issue(s.Me(c)!, branch.Id).Access, branch.Id, branch.Name));
 });
 app.MapPost("/auth/verify-credentials", (VerifyCredentialsRequest r) =>
@@ -66,25 +66,25 @@ LoginResponse Login(Account a, Guid? branchId)
 // Orders, order corrections and paid orders
 app.MapGet("/orders", (Guid branchId, int page, int pageSize, string? status, HttpContext c) =>
 {
-    var (data, pagination) = Page(s.T(c).Orders.Values.Where(o => o.BranchId == branchId && (status is null || o.Status == status)).OrderBy(o => o.CreatedAt), page, pageSize);
+    var (data, pagination) = Page(s.MyTenant(c).Orders.Values.Where(o => o.BranchId == branchId && (status is null || o.Status == status)).OrderBy(o => o.CreatedAt), page, pageSize);
     return new OrderListResponse(data, pagination);
 });
 app.MapGet("/orders/paid", (DateTimeOffset? from, DateTimeOffset? to, int page, int pageSize, HttpContext c) =>
 {
-    var paid = PaidBetween(s.T(c).Orders.Values, from?.UtcDateTime ?? DateTime.MinValue, to?.UtcDateTime ?? DateTime.MaxValue).OrderBy(o => PaidAt(o));
+    var paid = PaidBetween(s.MyTenant(c).Orders.Values, from?.UtcDateTime ?? DateTime.MinValue, to?.UtcDateTime ?? DateTime.MaxValue).OrderBy(o => PaidAt(o));
     var (data, pagination) = Page(paid.Select(o => new PaidOrderSummary(o.Id, o.TableNumber ?? o.Type, o.Total, new DateTimeOffset(PaidAt(o)!.Value),
         o.StatusHistory!.Count(h => h.Status is "Reopened" or "Refunded"), o.StatusHistory!.Any(h => h.Status == "Refunded"), o.CustomerIdentifier)), page, pageSize);
     return new PaidOrderListResponse(data, pagination);
 });
 app.MapPost("/orders", (CreateOrderRequest r, HttpContext c) =>
 {
-    var o = NewOrder(s.T(c).Branches[r.BranchId].Id, r.Type, r.TableNumber, r.CustomerName, r.CustomerPhone, r.DeliveryAddress, s.Me(c)!.User.Name);
-    return s.T(c).Orders[o.Id] = o;
+    var o = NewOrder(s.MyTenant(c).Branches[r.BranchId].Id, r.Type, r.TableNumber, r.CustomerName, r.CustomerPhone, r.DeliveryAddress, s.Me(c)!.User.Name);
+    return s.MyTenant(c).Orders[o.Id] = o;
 });
-app.MapGet("/orders/{orderId}", (Guid orderId, HttpContext c) => s.T(c).Orders[orderId]);
+app.MapGet("/orders/{orderId}", (Guid orderId, HttpContext c) => s.MyTenant(c).Orders[orderId]);
 app.MapPost("/orders/{orderId}/items", (Guid orderId, AddOrderItemRequest r, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     var item = Item(t.Products[r.ProductId], r.Quantity, r.Notes);
     t.Orders[orderId].Items.Add(item);
     t.Orders[orderId] = Totals(t.Orders[orderId]);
@@ -92,14 +92,14 @@ app.MapPost("/orders/{orderId}/items", (Guid orderId, AddOrderItemRequest r, Htt
 });
 app.MapDelete("/orders/{orderId}/items/{itemId}", (Guid orderId, Guid itemId, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     t.Orders[orderId].Items.RemoveAt(IndexOf(t.Orders[orderId].Items, itemId));
     t.Orders[orderId] = Totals(t.Orders[orderId]);
     return Results.NoContent();
 });
 app.MapPatch("/orders/{orderId}/items/{itemId}", (Guid orderId, Guid itemId, UpdateOrderItemQuantityRequest r, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     var items = t.Orders[orderId].Items;
     var i = IndexOf(items, itemId);
     items[i] = items[i] with { Quantity = r.Quantity, Subtotal = items[i].UnitPrice * r.Quantity };
@@ -108,7 +108,7 @@ app.MapPatch("/orders/{orderId}/items/{itemId}", (Guid orderId, Guid itemId, Upd
 });
 app.MapPost("/orders/{orderId}/items/{itemId}/mark-ready", (Guid orderId, Guid itemId, HttpContext c) =>
 {
-    var items = s.T(c).Orders[orderId].Items;
+    var items = s.MyTenant(c).Orders[orderId].Items;
     var i = IndexOf(items, itemId);
     items[i] = items[i] with { IsReady = true, ReadyAt = DateTime.UtcNow };
     return new MarkOrderItemReadyResult(orderId, itemId, true, items[i].ReadyAt);
@@ -119,14 +119,14 @@ app.MapPost("/orders/{orderId}/pay", (Guid orderId, PayOrderRequest r, HttpConte
     var key = c.Request.Headers["X-Idempotency-Key"].ToString();
     if (key == "") return Results.BadRequest();
     if (s.PaymentKeys.Contains((orderId, key))) return Results.NoContent();
-    if (s.T(c).Orders[orderId].Status == "Paid") return Results.Conflict();
-    s.T(c).Orders[orderId] = ChangeStatus(c, orderId, "Paid") with { PaymentMethod = r.PaymentMethod };
+    if (s.MyTenant(c).Orders[orderId].Status == "Paid") return Results.Conflict();
+    s.MyTenant(c).Orders[orderId] = ChangeStatus(c, orderId, "Paid") with { PaymentMethod = r.PaymentMethod };
     s.PaymentKeys.Add((orderId, key));
     return Results.NoContent();
 });
 app.MapPost("/orders/{orderId}/close", (Guid orderId, HttpContext c) => ChangeStatus(c, orderId, "Closed"));
 app.MapPost("/orders/{orderId}/cancel", (Guid orderId, CancelOrderRequest r, HttpContext c) =>
-    s.T(c).Orders[orderId] = ChangeStatus(c, orderId, "Cancelled") with { CancellationReason = r.Reason });
+    s.MyTenant(c).Orders[orderId] = ChangeStatus(c, orderId, "Cancelled") with { CancellationReason = r.Reason });
 app.MapPost("/orders/{orderId}/reopen", (Guid orderId, ReopenOrderRequest r, HttpContext c) =>
     s.VerificationTokens.Remove(r.VerificationToken)
         ? Results.Ok(new ReopenOrderResult(orderId, ChangeStatus(c, orderId, "Reopened").Status)) : Results.StatusCode(403));
@@ -136,57 +136,57 @@ app.MapPost("/orders/{orderId}/refund", (Guid orderId, RefundOrderRequest r, Htt
 static int IndexOf(List<OrderItemResponse> items, Guid itemId)
     => items.FindIndex(i => i.Id == itemId) is >= 0 and var i ? i : throw new KeyNotFoundException();
 OrderResponse ChangeStatus(HttpContext c, Guid orderId, string status)
-    => s.T(c).Orders[orderId] = WithStatus(s.T(c).Orders[orderId], status, s.Me(c)!.User.Name);
+    => s.MyTenant(c).Orders[orderId] = WithStatus(s.MyTenant(c).Orders[orderId], status, s.Me(c)!.User.Name);
 
 // Products
 app.MapGet("/products", (Guid? branchId, string? category, bool? isAvailable, HttpContext c) =>
-    s.T(c).Products.Values.Where(p => (branchId is null || p.BranchId is null || p.BranchId == branchId)
+    s.MyTenant(c).Products.Values.Where(p => (branchId is null || p.BranchId is null || p.BranchId == branchId)
         && (category is null || string.Equals(p.CategoryName, category, StringComparison.OrdinalIgnoreCase))
         && (isAvailable is null || p.IsAvailable == isAvailable)));
 app.MapPost("/products", (CreateProductRequest r, HttpContext c) =>
 {
-    var category = s.T(c).Categories[r.CategoryId];
+    var category = s.MyTenant(c).Categories[r.CategoryId];
     var p = new ProductResponse(Guid.NewGuid(), r.Name, r.Description, r.Price, category.Id, category.Name, true, r.BranchId, r.ImageUrl, r.PreparationTimeMinutes);
-    return s.T(c).Products[p.Id] = p;
+    return s.MyTenant(c).Products[p.Id] = p;
 });
-app.MapGet("/products/{productId}", (Guid productId, HttpContext c) => s.T(c).Products[productId]);
+app.MapGet("/products/{productId}", (Guid productId, HttpContext c) => s.MyTenant(c).Products[productId]);
 app.MapPut("/products/{productId}", (Guid productId, UpdateProductRequest r, HttpContext c) =>
 {
-    var category = s.T(c).Categories[r.CategoryId];
-    return s.T(c).Products[productId] = s.T(c).Products[productId] with
+    var category = s.MyTenant(c).Categories[r.CategoryId];
+    return s.MyTenant(c).Products[productId] = s.MyTenant(c).Products[productId] with
     {
         Name = r.Name, Price = r.Price, CategoryId = category.Id, CategoryName = category.Name,
         Description = r.Description, ImageUrl = r.ImageUrl, PreparationTimeMinutes = r.PreparationTimeMinutes,
     };
 });
 app.MapPatch("/products/{productId}/availability", (Guid productId, AvailableFlag r, HttpContext c) =>
-    s.T(c).Products[productId] = s.T(c).Products[productId] with { IsAvailable = r.IsAvailable });
-app.MapDelete("/products/{productId}", (Guid productId, HttpContext c) => Removed(s.T(c).Products.Remove(productId)));
+    s.MyTenant(c).Products[productId] = s.MyTenant(c).Products[productId] with { IsAvailable = r.IsAvailable });
+app.MapDelete("/products/{productId}", (Guid productId, HttpContext c) => Removed(s.MyTenant(c).Products.Remove(productId)));
 
 // Categories
-app.MapGet("/categories", (HttpContext c) => s.T(c).Categories.Values.OrderBy(x => x.SortOrder).ThenBy(x => x.Name));
+app.MapGet("/categories", (HttpContext c) => s.MyTenant(c).Categories.Values.OrderBy(x => x.SortOrder).ThenBy(x => x.Name));
 app.MapPost("/categories", (CreateCategoryRequest r, HttpContext c) =>
 {
     var category = new CategoryResponse(Guid.NewGuid(), r.Name, r.Description, r.SortOrder);
-    return s.T(c).Categories[category.Id] = category;
+    return s.MyTenant(c).Categories[category.Id] = category;
 });
 app.MapPut("/categories/{categoryId}", (Guid categoryId, UpdateCategoryRequest r, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     foreach (var p in t.Products.Values.Where(p => p.CategoryId == categoryId).ToList()) t.Products[p.Id] = p with { CategoryName = r.Name };
     return t.Categories[categoryId] = t.Categories[categoryId] with { Name = r.Name, Description = r.Description, SortOrder = r.SortOrder };
 });
-app.MapDelete("/categories/{categoryId}", (Guid categoryId, HttpContext c) => Removed(s.T(c).Categories.Remove(categoryId)));
+app.MapDelete("/categories/{categoryId}", (Guid categoryId, HttpContext c) => Removed(s.MyTenant(c).Categories.Remove(categoryId)));
 
 // Branches
-app.MapGet("/branches", (HttpContext c) => s.T(c).Branches.Values);
-app.MapGet("/branches/{branchId}", (Guid branchId, HttpContext c) => s.T(c).Branches[branchId]);
-app.MapPost("/branches", (CreateBranchRequest r, HttpContext c) => AddBranch(s.T(c), r.Name, r.Address, r.Phone));
+app.MapGet("/branches", (HttpContext c) => s.MyTenant(c).Branches.Values);
+app.MapGet("/branches/{branchId}", (Guid branchId, HttpContext c) => s.MyTenant(c).Branches[branchId]);
+app.MapPost("/branches", (CreateBranchRequest r, HttpContext c) => AddBranch(s.MyTenant(c), r.Name, r.Address, r.Phone));
 app.MapPut("/branches/{branchId}", (Guid branchId, UpdateBranchRequest r, HttpContext c) =>
-    s.T(c).Branches[branchId] = s.T(c).Branches[branchId] with { Name = r.Name, Address = r.Address, Phone = r.Phone });
+    s.MyTenant(c).Branches[branchId] = s.MyTenant(c).Branches[branchId] with { Name = r.Name, Address = r.Address, Phone = r.Phone });
 app.MapPatch("/branches/{branchId}/status", (Guid branchId, ActiveFlag r, HttpContext c) =>
-    s.T(c).Branches[branchId] = s.T(c).Branches[branchId] with { IsActive = r.IsActive });
-app.MapDelete("/branches/{branchId}", (Guid branchId, HttpContext c) => Removed(s.T(c).Branches.Remove(branchId)));
+    s.MyTenant(c).Branches[branchId] = s.MyTenant(c).Branches[branchId] with { IsActive = r.IsActive });
+app.MapDelete("/branches/{branchId}", (Guid branchId, HttpContext c) => Removed(s.MyTenant(c).Branches.Remove(branchId)));
 BranchResponse AddBranch(Tenant t, string name, string? address, string? phone)
 {
     var b = new BranchResponse(Guid.NewGuid(), t.Id, name, address, phone, true, DateTime.UtcNow);
@@ -195,47 +195,47 @@ BranchResponse AddBranch(Tenant t, string name, string? address, string? phone)
 
 // Inventory
 app.MapGet("/inventory", (Guid branchId, bool? lowStockOnly, HttpContext c) =>
-    s.T(c).Inventory.Values.Where(i => i.BranchId == branchId && (lowStockOnly != true || i.CurrentStock <= i.MinimumStock)));
+    s.MyTenant(c).Inventory.Values.Where(i => i.BranchId == branchId && (lowStockOnly != true || i.CurrentStock <= i.MinimumStock)));
 app.MapPost("/inventory", (CreateInventoryItemRequest r, HttpContext c) =>
 {
-    var i = new InventoryItemResponse(Guid.NewGuid(), s.T(c).Branches[r.BranchId].Id, r.Name, r.Unit, r.CurrentStock, r.MinimumStock, r.UnitCost);
-    return s.T(c).Inventory[i.Id] = i;
+    var i = new InventoryItemResponse(Guid.NewGuid(), s.MyTenant(c).Branches[r.BranchId].Id, r.Name, r.Unit, r.CurrentStock, r.MinimumStock, r.UnitCost);
+    return s.MyTenant(c).Inventory[i.Id] = i;
 });
 app.MapPut("/inventory/{itemId}", (Guid itemId, UpdateInventoryItemRequest r, HttpContext c) =>
-    s.T(c).Inventory[itemId] = s.T(c).Inventory[itemId] with { Name = r.Name, Unit = r.Unit, MinimumStock = r.MinimumStock, UnitCost = r.UnitCost });
+    s.MyTenant(c).Inventory[itemId] = s.MyTenant(c).Inventory[itemId] with { Name = r.Name, Unit = r.Unit, MinimumStock = r.MinimumStock, UnitCost = r.UnitCost });
 app.MapPost("/inventory/{itemId}/add-stock", (Guid itemId, AddStockRequest r, HttpContext c) =>
-    s.T(c).Inventory[itemId] = s.T(c).Inventory[itemId] with { CurrentStock = s.T(c).Inventory[itemId].CurrentStock + r.Quantity });
+    s.MyTenant(c).Inventory[itemId] = s.MyTenant(c).Inventory[itemId] with { CurrentStock = s.MyTenant(c).Inventory[itemId].CurrentStock + r.Quantity });
 app.MapPost("/inventory/{itemId}/consume", (Guid itemId, ConsumeStockRequest r, HttpContext c) =>
-    s.T(c).Inventory[itemId] = s.T(c).Inventory[itemId] with { CurrentStock = s.T(c).Inventory[itemId].CurrentStock - r.Quantity });
-app.MapDelete("/inventory/{itemId}", (Guid itemId, HttpContext c) => Removed(s.T(c).Inventory.Remove(itemId)));
+    s.MyTenant(c).Inventory[itemId] = s.MyTenant(c).Inventory[itemId] with { CurrentStock = s.MyTenant(c).Inventory[itemId].CurrentStock - r.Quantity });
+app.MapDelete("/inventory/{itemId}", (Guid itemId, HttpContext c) => Removed(s.MyTenant(c).Inventory.Remove(itemId)));
 
 // Tables
 app.MapGet("/tables", (Guid branchId, string? status, HttpContext c) =>
-    s.T(c).Tables.Values.Where(t => t.BranchId == branchId && (status is null || t.Status == status)));
+    s.MyTenant(c).Tables.Values.Where(t => t.BranchId == branchId && (status is null || t.Status == status)));
 app.MapPost("/tables", (CreateTableRequest r, HttpContext c) =>
 {
-    var table = new TableResponse(Guid.NewGuid(), s.T(c).Branches[r.BranchId].Id, r.Number, r.Capacity, "Available");
-    return s.T(c).Tables[table.Id] = table;
+    var table = new TableResponse(Guid.NewGuid(), s.MyTenant(c).Branches[r.BranchId].Id, r.Number, r.Capacity, "Available");
+    return s.MyTenant(c).Tables[table.Id] = table;
 });
 app.MapPut("/tables/{tableId}", (Guid tableId, UpdateTableRequest r, HttpContext c) =>
-    s.T(c).Tables[tableId] = s.T(c).Tables[tableId] with { Number = r.Number, Capacity = r.Capacity });
+    s.MyTenant(c).Tables[tableId] = s.MyTenant(c).Tables[tableId] with { Number = r.Number, Capacity = r.Capacity });
 app.MapPatch("/tables/{tableId}/status", (Guid tableId, UpdateTableStatusRequest r, HttpContext c) =>
-    s.T(c).Tables[tableId] = s.T(c).Tables[tableId] with { Status = r.Status });
-app.MapDelete("/tables/{tableId}", (Guid tableId, HttpContext c) => Removed(s.T(c).Tables.Remove(tableId)));
+    s.MyTenant(c).Tables[tableId] = s.MyTenant(c).Tables[tableId] with { Status = r.Status });
+app.MapDelete("/tables/{tableId}", (Guid tableId, HttpContext c) => Removed(s.MyTenant(c).Tables.Remove(tableId)));
 
 // Cash register
 app.MapPost("/cash-registers", (CashRegisterOpenRequest r, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     if (t.Registers.Values.Any(x => x.BranchId == r.BranchId && x.Status == "Open")) return Results.Conflict();
     var register = new CashRegisterResponse(NewToken(), t.Branches[r.BranchId].Id, "Open", r.OpeningAmount, DateTime.UtcNow);
     return Results.Ok(t.Registers[register.Id] = register);
 });
 app.MapGet("/cash-registers/current", (Guid branchId, HttpContext c) =>
-    s.T(c).Registers.Values.FirstOrDefault(x => x.BranchId == branchId && x.Status == "Open") is { } r ? Results.Ok(r) : Results.NotFound());
+    s.MyTenant(c).Registers.Values.FirstOrDefault(x => x.BranchId == branchId && x.Status == "Open") is { } r ? Results.Ok(r) : Results.NotFound());
 app.MapPost("/cash-registers/{registerId}/close", (string registerId, CloseCashRegisterRequest r, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     var register = t.Registers[registerId];
     if (register.Status != "Open") return Results.Conflict();
     var closedAt = DateTime.UtcNow;
@@ -246,18 +246,18 @@ app.MapPost("/cash-registers/{registerId}/close", (string registerId, CloseCashR
     return Results.Ok(new CashRegisterCloseResponse(registerId, register.OpeningAmount, sales, expected, r.CountedAmount, r.CountedAmount - expected, closedAt));
 });
 app.MapGet("/cash-registers/closings", (Guid branchId, DateTime? from, DateTime? to, HttpContext c) =>
-    s.T(c).Closings.Where(x => x.BranchId == branchId && x.ClosedAt >= (from ?? DateTime.MinValue) && x.ClosedAt <= (to ?? DateTime.MaxValue)));
+    s.MyTenant(c).Closings.Where(x => x.BranchId == branchId && x.ClosedAt >= (from ?? DateTime.MinValue) && x.ClosedAt <= (to ?? DateTime.MaxValue)));
 
 // Team
 app.MapGet("/users", (Guid? branchId, string? role, bool? isActive, HttpContext c) =>
 {
-    var users = s.Members(s.T(c)).Select(s.Dto)
+    var users = s.Members(s.MyTenant(c)).Select(s.Dto)
         .Where(u => (branchId is null || u.BranchId == branchId) && (role is null || u.Role == role) && (isActive is null || u.IsActive == isActive)).ToList();
     var (data, pagination) = Page(users, 1, Math.Max(users.Count, 1));
     return new UserListResponse(data, pagination);
 });
 app.MapPost("/users", (CreateUserRequest r, HttpContext c) =>
-    s.FindByEmail(r.Email) is null ? Results.Ok(s.Dto(s.Add(r.Name, r.Email, r.Password, r.Role, s.T(c), r.BranchId))) : Results.Conflict());
+    s.FindByEmail(r.Email) is null ? Results.Ok(s.Dto(s.Add(r.Name, r.Email, r.Password, r.Role, s.MyTenant(c), r.BranchId))) : Results.Conflict());
 app.MapPut("/users/me", (UpdateProfileRequest r, HttpContext c) =>
 {
     var me = s.Me(c)!;
@@ -287,19 +287,19 @@ app.MapDelete("/users/{userId}", (Guid userId, HttpContext c) => Removed(s.Accou
 // Invoices: stored as asked for, not stamped
 app.MapPost("/invoices", (CreateInvoiceRequest r, HttpContext c) =>
 {
-    var t = s.T(c);
+    var t = s.MyTenant(c);
     var o = t.Orders[r.OrderId];
     return t.InvoicesByOrder[o.Id] = new InvoiceResponse(Guid.NewGuid(), o.Id, null, (t.InvoicesByOrder.Count + 1).ToString(), null,
         o.Subtotal, o.Tax, o.Total, null, null, DateTime.UtcNow, "Pending");
 });
-app.MapGet("/invoices/order/{orderId}", (Guid orderId, HttpContext c) => s.T(c).InvoicesByOrder[orderId]);
+app.MapGet("/invoices/order/{orderId}", (Guid orderId, HttpContext c) => s.MyTenant(c).InvoicesByOrder[orderId]);
 
 // Sales reports
-app.MapGet("/reports/sales", (Guid branchId, DateTime from, DateTime to, HttpContext c) => Sales(s.T(c), branchId, Utc(from), Utc(to)));
+app.MapGet("/reports/sales", (Guid branchId, DateTime from, DateTime to, HttpContext c) => Sales(s.MyTenant(c), branchId, Utc(from), Utc(to)));
 app.MapGet("/reports/sales/daily", (Guid branchId, DateTime? date, HttpContext c) =>
 {
     var day = Utc(date ?? DateTime.UtcNow).Date;
-    return Sales(s.T(c), branchId, day, day.AddDays(1).AddTicks(-1));
+    return Sales(s.MyTenant(c), branchId, day, day.AddDays(1).AddTicks(-1));
 });
 static DateTime Utc(DateTime d) => d.Kind == DateTimeKind.Local ? d.ToUniversalTime() : d;
 
@@ -396,15 +396,15 @@ app.MapGet("/public/slugs/{slug}/available", (string slug) =>
 });
 
 // Permissions
-app.MapGet("/permissions", (HttpContext c) => new PermissionsListResponse(s.T(c).Permissions));
+app.MapGet("/permissions", (HttpContext c) => new PermissionsListResponse(s.MyTenant(c).Permissions));
 app.MapPut("/permissions/{role}/{permission}", (string role, string permission, SetPermissionRequest r, HttpContext c) =>
 {
-    var permissions = s.T(c).Permissions;
+    var permissions = s.MyTenant(c).Permissions;
     if (!permissions.ContainsKey(role)) permissions[role] = new();
     permissions[role][permission] = r.IsAllowed;
 });
 app.MapDelete("/permissions/{role}/{permission}", (string role, string permission, HttpContext c) =>
-    Removed(s.T(c).Permissions.GetValueOrDefault(role)?.Remove(permission) == true));
+    Removed(s.MyTenant(c).Permissions.GetValueOrDefault(role)?.Remove(permission) == true));
 
 // Online store
 app.MapGet("/public/store/{slug}/config", (string slug) =>
@@ -419,18 +419,18 @@ app.MapGet("/public/store/{slug}/menu", (string slug) =>
         .Select(m => new MenuCategoryResponse(m.Category.Id, m.Category.Name,
             m.Products.Select(p => new MenuItemResponse(p.Id, p.Name, p.Description, p.Price, p.ImageUrl, p.IsAvailable)).ToList()));
 });
-app.MapGet("/store-configurations", (HttpContext c) => s.T(c).StoreConfigurations.Values.Select(Summary));
+app.MapGet("/store-configurations", (HttpContext c) => s.MyTenant(c).StoreConfigurations.Values.Select(Summary));
 app.MapPost("/store-configurations", (CreateStoreConfigurationRequest r, HttpContext c) =>
 {
     if (s.SlugInUse(r.Slug)) return Results.Conflict();
-    var x = new StoreConfigurationDetailResponse(Guid.NewGuid(), s.T(c).Branches[r.BranchId].Id, r.Slug, null, null, r.AccentColor, null, true, new());
-    return Results.Ok(Summary(s.T(c).StoreConfigurations[x.Id] = x));
+    var x = new StoreConfigurationDetailResponse(Guid.NewGuid(), s.MyTenant(c).Branches[r.BranchId].Id, r.Slug, null, null, r.AccentColor, null, true, new());
+    return Results.Ok(Summary(s.MyTenant(c).StoreConfigurations[x.Id] = x));
 });
-app.MapGet("/store-configurations/{id}", (Guid id, HttpContext c) => s.T(c).StoreConfigurations[id]);
+app.MapGet("/store-configurations/{id}", (Guid id, HttpContext c) => s.MyTenant(c).StoreConfigurations[id]);
 app.MapPatch("/store-configurations/{id}", (Guid id, UpdateStoreConfigurationRequest r, HttpContext c) =>
 {
-    var x = s.T(c).StoreConfigurations[id];
-    return Summary(s.T(c).StoreConfigurations[id] = x with
+    var x = s.MyTenant(c).StoreConfigurations[id];
+    return Summary(s.MyTenant(c).StoreConfigurations[id] = x with
     {
         BannerImageUrl = r.BannerImageUrl ?? x.BannerImageUrl, LogoUrl = r.LogoUrl ?? x.LogoUrl, AccentColor = r.AccentColor ?? x.AccentColor,
         WelcomeMessage = r.WelcomeMessage ?? x.WelcomeMessage, IsActive = r.IsActive ?? x.IsActive,
@@ -439,13 +439,13 @@ app.MapPatch("/store-configurations/{id}", (Guid id, UpdateStoreConfigurationReq
 app.MapPut("/store-configurations/{id}/slug", (Guid id, UpdateStoreSlugRequest r, HttpContext c) =>
 {
     if (s.SlugInUse(r.NewSlug)) return Results.Conflict();
-    s.T(c).StoreConfigurations[id] = s.T(c).StoreConfigurations[id] with { Slug = r.NewSlug };
+    s.MyTenant(c).StoreConfigurations[id] = s.MyTenant(c).StoreConfigurations[id] with { Slug = r.NewSlug };
     return Results.NoContent();
 });
 app.MapPut("/store-configurations/{id}/products/{productId}/visibility", (Guid id, Guid productId, UpdateProductVisibilityRequest r, HttpContext c) =>
 {
-    var hidden = s.T(c).StoreConfigurations[id].HiddenProductIds;
-    hidden.Remove(s.T(c).Products[productId].Id);
+    var hidden = s.MyTenant(c).StoreConfigurations[id].HiddenProductIds;
+    hidden.Remove(s.MyTenant(c).Products[productId].Id);
     if (r.IsHidden) hidden.Add(productId);
 });
 app.MapPost("/store-configurations/{id}/banner", (Guid id, HttpContext c) => Upload(c, id, (x, url) => x with { BannerImageUrl = url }));
@@ -463,7 +463,7 @@ async Task<UploadImageResponse> Upload(HttpContext c, Guid id, Func<StoreConfigu
     var key = NewToken();
     s.Images[key] = (bytes.ToArray(), file.ContentType);
     var url = $"{c.Request.Scheme}://{c.Request.Host}/public/images/{key}";
-    s.T(c).StoreConfigurations[id] = set(s.T(c).StoreConfigurations[id], url);
+    s.MyTenant(c).StoreConfigurations[id] = set(s.MyTenant(c).StoreConfigurations[id], url);
     return new UploadImageResponse(url);
 }
 

@@ -67,14 +67,14 @@ public class Store
     }
 
     /// <summary>The signed-in user's restaurant; a user without one finds nothing.</summary>
-    public Tenant T(HttpContext c) => Me(c)?.Tenant ?? throw new KeyNotFoundException();
+    public Tenant MyTenant(HttpContext c) => Me(c)?.Tenant ?? throw new KeyNotFoundException();
 
     public Account? FindByEmail(string email)
         => Accounts.Values.FirstOrDefault(a => string.Equals(a.User.Email, email, StringComparison.OrdinalIgnoreCase));
 
     /// <summary>A user of the signed-in user's restaurant.</summary>
     public Account Member(HttpContext c, Guid userId)
-        => Accounts.TryGetValue(userId, out var a) && a.Tenant == T(c) ? a : throw new KeyNotFoundException();
+        => Accounts.TryGetValue(userId, out var a) && a.Tenant == MyTenant(c) ? a : throw new KeyNotFoundException();
 
     public Account Add(string name, string email, string password, string? role, Tenant? tenant, Guid? branchId, string? phone = null)
     {
